@@ -10,6 +10,11 @@ namespace MideMex.MidaLia.SystemDictionaries.JoinConditions;
 public enum JoinConditionMethod
 {
     /// <summary>
+    /// 未设置
+    /// </summary>
+    None = 0,
+
+    /// <summary>
     /// 数据字段
     /// </summary>
     [Description("字段")]
