@@ -86,7 +86,6 @@ public static class FilterConditionConverter
     /// </summary>
     private static ExpressionDataBase? BuildExpressionTree(List<FilterCondition> conditions, int start, int end)
     {
-        // An empty range can occur when peeling brackets off a range of two items.
         if (start > end)
         {
             return null; // 空范围
@@ -101,19 +100,10 @@ public static class FilterConditionConverter
         // 查找优先级较低的逻辑运算符（AND 优先于 OR）
         int operatorIndex = FindLowestPrecedenceOperator(conditions, start, end);
 
-        // With no top-level operator the range is either wrapped in brackets or malformed. Both
-        // bracket ends are dropped together, which assumes the outer pair belongs to the first and
-        // last items.
+        // Brackets that wrap the whole range are passed through by FindLowestPrecedenceOperator.
+        // With no AND/OR link in the range only the first condition is used.
         if (operatorIndex == -1)
         {
-            // 没有逻辑条件，可能整个范围在括号内（如 (A))
-            if (conditions[start].LeftBracket != null && conditions[end].RightBracket != null)
-            {
-                // This removes the whole first and last items along with their brackets. The
-                // conditions on those two items are not kept.
-                return BuildExpressionTree(conditions, start + 1, end - 1); // 递归括号内部
-            }
-
             // 没有运算符，直接处理单个条件（防止死循环）
             return ConvertToExpression(conditions[start]);
         }
@@ -142,20 +132,30 @@ public static class FilterConditionConverter
         // example, "((" adds 2 and ")" subtracts 1.
         int bracketCount = 0; // 用于跟踪括号嵌套
         int lowestPrecedenceIndex = -1;
+        int lowestDepth = int.MaxValue; // 已遇到的最浅括号层级
         JudgmentMethod lowestPrecedenceOperator = JudgmentMethod.Or; // OR 的优先级最低
 
-        // The first top-level OR wins, so OR binds loosest. Without an OR, the first top-level AND
-        // is used. Example: A AND B OR C splits at B, giving (A AND B) OR C.
+        // Only links at the lowest bracket depth met in the range count, so brackets that wrap the
+        // whole range are passed through. Among them the first OR wins, so OR binds loosest.
+        // Without an OR, the first AND is used. Example: A AND B OR C splits at B, giving
+        // (A AND B) OR C.
         for (int i = start; i <= end; i++)
         {
             // 更新括号计数
             if (conditions[i].LeftBracket != null) bracketCount += conditions[i].LeftBracket!.Length;
             if (conditions[i].RightBracket != null) bracketCount -= conditions[i].RightBracket!.Length;
 
-            // 在顶层范围寻找逻辑运算符
-            if (bracketCount == 0 && i < end)
+            var linkCondition = conditions[i].LinkCondition;
+            // 遇到更浅的层级时重新查找
+            if (i < end && bracketCount < lowestDepth && (linkCondition == LinkCondition.And || linkCondition == LinkCondition.Or))
             {
-                var linkCondition = conditions[i].LinkCondition;
+                lowestDepth = bracketCount;
+                lowestPrecedenceIndex = -1;
+            }
+
+            // 在最浅的括号层级寻找逻辑运算符
+            if (bracketCount == lowestDepth && i < end)
+            {
                 if (linkCondition == LinkCondition.Or)
                 {
                     if (lowestPrecedenceIndex == -1 || lowestPrecedenceOperator == JudgmentMethod.And)
