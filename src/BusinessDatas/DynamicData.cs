@@ -413,8 +413,8 @@ namespace MideMex.MidaLia.BusinessDatas
         public bool HasValidId()
         {
             var id = GetId();
-            // True when no Id is present, or when the Id is anything except Guid.Empty.
-            return !id.HasValue || id.Value != Guid.Empty;
+            // True only when an Id is present and is not Guid.Empty.
+            return id.HasValue && id.Value != Guid.Empty;
         }
 
         // 获取排序后的字段列表
