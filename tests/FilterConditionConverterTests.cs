@@ -73,6 +73,12 @@ public class FilterConditionConverterTests
         Assert.Equal($"ISNULL(o.CustomerId,'{Guid.Empty}')", Assert.IsType<FormulaExpression>(Convert(Formula(TableFieldType.Guid)).Left).Formula);
         Assert.Equal(Guid.Empty, Assert.IsType<ValueExpression>(Convert(Formula(TableFieldType.Guid)).Right).Value);
         Assert.Equal("o.CustomerId", Assert.IsType<FormulaExpression>(Convert(Formula(TableFieldType.Text)).Left).Formula);
+
+        var isNull = Formula(TableFieldType.Guid);
+        isNull.Value = null;
+        var noValue = Convert(isNull);
+        Assert.Equal("o.CustomerId", Assert.IsType<FormulaExpression>(noValue.Left).Formula);
+        Assert.Null(Assert.IsType<ValueExpression>(noValue.Right).Value);
     }
 
     [Fact]

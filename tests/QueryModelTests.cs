@@ -84,6 +84,18 @@ public class QueryModelTests
     }
 
     [Fact]
+    public void AQueryHeldAsAnOperationShowsItsSourceAndConditions()
+    {
+        var query = Query();
+        DataOperation operation = query;
+
+        Assert.Same(query.FromSource, operation.FromSource);
+        Assert.Same(query.WhereConditions, operation.WhereConditions);
+        operation.FromSource = new TableSource { Name = "Archive", Alias = "a" };
+        Assert.Equal("Archive", query.FromSource!.Name);
+    }
+
+    [Fact]
     public void DeleteCopyDeepCopiesConditionsAndNeverHasNullConditions()
     {
         var delete = new DataDelete { FromSource = new TableSource { Name = "Orders", Alias = "o" }, WhereConditions = [Column("o", "Id")] };

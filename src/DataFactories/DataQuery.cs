@@ -14,10 +14,9 @@ public class DataQuery : DataOperation
     public QueryType QueryType { get; set; }
 
     /// <summary>
-    /// This hides DataOperation.FromSource, so the base and derived properties are separate
-    /// storage. Code holding the object as DataOperation sees a different FromSource.
+    /// 获取或设置提供的表来源（与 DataOperation.FromSource 为同一存储）
     /// </summary>
-    public new TableSource? FromSource { get; set; }
+    public new TableSource? FromSource { get => base.FromSource; set => base.FromSource = value; }
 
     /// <summary>
     /// 获取数据操作类型。
@@ -86,7 +85,7 @@ public class DataQuery : DataOperation
     /// <summary>
     /// 过滤条件
     /// </summary>
-    public List<ExpressionDataBase> WhereConditions { get; set; } = new List<ExpressionDataBase>();
+    public new List<ExpressionDataBase> WhereConditions { get => base.WhereConditions; set => base.WhereConditions = value; }
 
     /// <summary>
     /// 分组依据的列

@@ -190,8 +190,7 @@ public static class FilterConditionConverter
         // 校验关键属性：根据条件类型校验Key/Value（避免空引用）
         if (string.IsNullOrEmpty(condition.Key) && condition.LeftConditionMethod != JoinConditionMethod.ConstantValue) 
             throw new ArgumentNullException(nameof(condition.Key), $"左侧条件Key不能为空（条件类型：{condition.LeftConditionMethod}）");
-        // Guid.Empty is checked against Value later, so Value must pass this check first. With a
-        // ConstantValue right side and a null Value, the Trim in the Formula branch would throw.
+        // 右侧为常量时 Value 可为 null（如“为空”判断），生成 null 常量
         if (string.IsNullOrEmpty(condition.Value) && condition.JoinConditionMethod != JoinConditionMethod.ConstantValue) 
             throw new ArgumentNullException(nameof(condition.Value), $"右侧条件Value不能为空（条件类型：{condition.JoinConditionMethod}）");
 
@@ -214,7 +213,7 @@ public static class FilterConditionConverter
             // in the comparison.
             case JoinConditionMethod.Formula:
                 // 公式：若值为Guid.Empty则特殊处理（兼容业务规则）
-                if (condition.TableFieldType == TableFieldType.Guid && condition.Value.Trim('\'').Trim('"') == Guid.Empty.ToString())
+                if (condition.TableFieldType == TableFieldType.Guid && condition.Value?.Trim('\'').Trim('"') == Guid.Empty.ToString())
                 {
                     expression.Left = new FormulaExpression { Formula = $"ISNULL({condition.Key},'{Guid.Empty}')" };
                 }
@@ -237,7 +236,7 @@ public static class FilterConditionConverter
                 break;
             case JoinConditionMethod.ConstantValue:
                 // 同左侧，生成常量值表达式
-                expression.Right = new ValueExpression(StringValueConvent.ConventToObject(condition.Value, condition.TableFieldType), condition.TableFieldType);
+                expression.Right = new ValueExpression(condition.Value?.ConventToObject(condition.TableFieldType), condition.TableFieldType);
                 break;
             case JoinConditionMethod.Formula:
                 expression.Right = new FormulaExpression { Formula = condition.Value };

@@ -19,5 +19,5 @@ public enum PrintDataType
     /// 字段取数
     /// </summary>
     [Description("字段取数")]
-    Field = 1,
+    Field = 2,
 }
