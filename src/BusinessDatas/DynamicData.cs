@@ -126,7 +126,7 @@ namespace MideMex.MidaLia.BusinessDatas
             // instead.
             if (type == typeof(Guid) || type == typeof(Guid?))
             {
-                return (T)Convert.ChangeType((new Guid(rawValue.ToString())), type);
+                return (T)Convert.ChangeType(new Guid(rawValue.ToString()), type);
             }
             return (T)Convert.ChangeType(rawValue, type);
         }
@@ -355,8 +355,7 @@ namespace MideMex.MidaLia.BusinessDatas
         // 泛型设置方法
         public void SetValue<T>(string field, T value)
         {
-            object processedValue = ProcessSpecialTypes(value);
-            this[field] = processedValue;
+            this[field] = ProcessSpecialTypes(value);
         }
 
         // 核心类型转换逻辑

@@ -20,13 +20,12 @@ public class DataUpdate : DataOperation
     {
         // DataSourceName is not copied here, so the clone has no data source name. A null
         // SetValues list becomes an empty list.
-        DataUpdate @new = new DataUpdate
+        return new DataUpdate
         {
             FromSource = this.FromSource?.Clone(),
             WhereConditions = this.WhereConditions?.Select(a => a?.Clone()).ToList() ?? new List<ExpressionDataBase>(),
             SetValues = this.SetValues?.Select(a => a?.Clone()).ToList() ?? new List<ColumnValuePair>()
         };
-        return @new;
     }
 
     /// <summary>
