@@ -135,24 +135,24 @@ namespace MideMex.MidaLia.BusinessDatas
         /// </summary>
         /// <param name="field"></param>
         /// <returns></returns>
-        public object GetObjectValue(string filed,TableFieldType tableFieldType)
+        public object GetObjectValue(string field,TableFieldType tableFieldType)
         {
             switch (tableFieldType)
             {
                 case TableFieldType.Text:
-                    return GetValue<string>(filed);
+                    return GetValue<string>(field);
                 case TableFieldType.Int:
-                    return GetValue<int>(filed);
+                    return GetValue<int>(field);
                 case TableFieldType.Number:
-                    return GetValue<decimal>(filed);
+                    return GetValue<decimal>(field);
                 case TableFieldType.Date:
-                    return GetValue<DateTime>(filed);
+                    return GetValue<DateTime>(field);
                 case TableFieldType.Boolean:
-                    return GetValue<bool>(filed);
+                    return GetValue<bool>(field);
                 case TableFieldType.Guid:
-                    return GetValue<Guid>(filed);
+                    return GetValue<Guid>(field);
                 default:
-                    return GetValue<string>(filed);
+                    return GetValue<string>(field);
             }
         }
         /// <summary>
@@ -160,11 +160,11 @@ namespace MideMex.MidaLia.BusinessDatas
         /// </summary>
         /// <param name="field"></param>
         /// <returns></returns>
-        public object GetParameterValue(string filed)
+        public object GetParameterValue(string field)
         {
             // The case-insensitive indexer is used. A missing field and a null value both produce
             // NULL.
-            object value = this[filed];
+            object value = this[field];
             if (value == null)
             {
                 return "NULL";
