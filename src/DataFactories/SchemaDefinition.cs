@@ -41,7 +41,7 @@ public class FieldOperation : SchemaOperation
     public int? ScaleLength { get; set; }
 
     /// <summary>
-    /// 获取或设置一个value，该value指示字段是否可以为空。
+    /// 获取或设置一个值，该值指示字段是否可以为空。
     /// </summary>
     public bool IsNullable { get; set; } = true;
 
